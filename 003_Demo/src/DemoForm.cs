@@ -73,10 +73,43 @@ namespace Demo
         }
 
         #endregion
-        private void AsyncSQL_Click(object sender, EventArgs e)
+        private async void AsyncSQL_Click(object sender, EventArgs e)
         {
-		
-		}
+            // The query runs off the UI thread; the await comes back to it to write TBox.
+            try
+            {
+                TBox.Text = await System.Threading.Tasks.Task.Run(() => ReadFruits());
+            }
+            catch (Exception ex)
+            {
+                TBox.Text = ex.Message;
+            }
+        }
+
+        private static string ReadFruits()
+        {
+            string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["Demo"].ConnectionString;
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                DotNetFrameworkExtendClass.SqlConnectionX.OpenDb(connection, 5);
+                try
+                {
+                    System.Text.StringBuilder lines = new System.Text.StringBuilder();
+                    using (SqlDataReader reader = new SqlCommand("SELECT Id, Name FROM Fruits", connection).ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            lines.AppendLine(reader["Id"] + " " + reader["Name"]);
+                        }
+                    }
+                    return lines.ToString();
+                }
+                finally
+                {
+                    DotNetFrameworkExtendClass.SqlConnectionX.CloseDb(connection);
+                }
+            }
+        }
 		
         private Button AsyncSQL;
         
