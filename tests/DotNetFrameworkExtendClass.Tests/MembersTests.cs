@@ -99,7 +99,7 @@ namespace DotNetFrameworkExtendClass.Tests
                     server.Kill();
                 }
             }
-            Assert.ThrowsAny<Exception>(() => SqlConnectionX.OpenDb(new SqlConnection("Data Source=127.0.0.1,14339;User ID=sa;Password=x"), 5));
+            Assert.Throws<TimeoutException>(() => SqlConnectionX.OpenDb(new SqlConnection("Data Source=127.0.0.1,14339;User ID=sa;Password=x"), 0.5));
         }
     }
 }
