@@ -89,25 +89,23 @@ namespace Demo
         private static string ReadFruits()
         {
             string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["Demo"].ConnectionString;
-            using (SqlConnection connection = new SqlConnection(connectionString))
+            SqlConnection connection = new SqlConnection(connectionString);
+            DotNetFrameworkExtendClass.SqlConnectionX.OpenDb(connection, 5);
+            try
             {
-                DotNetFrameworkExtendClass.SqlConnectionX.OpenDb(connection, 5);
-                try
+                System.Text.StringBuilder lines = new System.Text.StringBuilder();
+                using (SqlDataReader reader = new SqlCommand("SELECT Id, Name FROM Fruits", connection).ExecuteReader())
                 {
-                    System.Text.StringBuilder lines = new System.Text.StringBuilder();
-                    using (SqlDataReader reader = new SqlCommand("SELECT Id, Name FROM Fruits", connection).ExecuteReader())
+                    while (reader.Read())
                     {
-                        while (reader.Read())
-                        {
-                            lines.AppendLine(reader["Id"] + " " + reader["Name"]);
-                        }
+                        lines.AppendLine(reader["Id"] + " " + reader["Name"]);
                     }
-                    return lines.ToString();
                 }
-                finally
-                {
-                    DotNetFrameworkExtendClass.SqlConnectionX.CloseDb(connection);
-                }
+                return lines.ToString();
+            }
+            finally
+            {
+                DotNetFrameworkExtendClass.SqlConnectionX.CloseDb(connection);
             }
         }
 		
