@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Demo;
@@ -18,16 +17,9 @@ namespace DotNetFrameworkExtendClass.Tests
                 form.Show();
                 Button button = Field<Button>(form, "AsyncSQL");
                 RichTextBox box = Field<RichTextBox>(form, "TBox");
-                using (Process server = Stubs.Start("sqlserver.py", 14330, "\"" + Path.Combine(Stubs.Root, "003_Demo", "Demo.sql") + "\""))
+                using (Stubs.StartSqlServer(14330))
                 {
-                    try
-                    {
-                        Assert.Equal(new[] { "1 Apple", "2 Banana", "3 Cherry" }, ClickAndWait(button, box).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
-                    }
-                    finally
-                    {
-                        server.Kill();
-                    }
+                    Assert.Equal(new[] { "1 Apple", "2 Banana", "3 Cherry" }, ClickAndWait(button, box).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
                 }
                 box.Text = "";
                 Assert.NotEmpty(ClickAndWait(button, box));

@@ -2,11 +2,9 @@ using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Mail;
-using System.Reflection;
 using Xunit;
 
 namespace DotNetFrameworkExtendClass.Tests
@@ -29,17 +27,10 @@ namespace DotNetFrameworkExtendClass.Tests
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             EmailHelper helper = (EmailHelper)Activator.CreateInstance(typeof(EmailHelper), true);
-            using (Process server = Stubs.Start("smtp.py", 2525, folder))
+            using (Stubs.Start("smtp.py", 2525, folder))
             {
-                try
-                {
-                    Assert.Throws<FormatException>(() => helper.ForNetease("not an address", "me", "pw", "you@example.com", "s", "b", MailPriority.High));
-                    helper.ForNetease("me@163.com", "me", "pw", "you@example.com", "Hello", "The body", MailPriority.High);
-                }
-                finally
-                {
-                    server.Kill();
-                }
+                Assert.Throws<FormatException>(() => helper.ForNetease("not an address", "me", "pw", "you@example.com", "s", "b", MailPriority.High));
+                helper.ForNetease("me@163.com", "me", "pw", "you@example.com", "Hello", "The body", MailPriority.High);
             }
             string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(folder)));
             Assert.Contains("From: me@163.com", mail);
@@ -82,22 +73,15 @@ namespace DotNetFrameworkExtendClass.Tests
         [Fact]
         public void OpenDbAndCloseDb_OpenAndCloseAConnectionToTheServer()
         {
-            using (Process server = Stubs.Start("sqlserver.py", 14331, "\"" + Path.Combine(Stubs.Root, "003_Demo", "Demo.sql") + "\""))
+            using (Stubs.StartSqlServer(14331))
             using (SqlConnection connection = new SqlConnection("Data Source=127.0.0.1,14331;User ID=sa;Password=x;Pooling=false"))
             {
-                try
-                {
-                    SqlConnectionX.OpenDb(connection, 5);
-                    Assert.Equal(ConnectionState.Open, connection.State);
-                    Assert.Equal(3L, new SqlCommand("SELECT COUNT(*) FROM Fruits", connection).ExecuteScalar());
-                    SqlConnectionX.CloseDb(connection);
-                    Assert.Equal(ConnectionState.Closed, connection.State);
-                    SqlConnectionX.CloseDb(connection);
-                }
-                finally
-                {
-                    server.Kill();
-                }
+                SqlConnectionX.OpenDb(connection, 5);
+                Assert.Equal(ConnectionState.Open, connection.State);
+                Assert.Equal(3L, new SqlCommand("SELECT COUNT(*) FROM Fruits", connection).ExecuteScalar());
+                SqlConnectionX.CloseDb(connection);
+                Assert.Equal(ConnectionState.Closed, connection.State);
+                SqlConnectionX.CloseDb(connection);
             }
             Assert.Throws<TimeoutException>(() => SqlConnectionX.OpenDb(new SqlConnection("Data Source=127.0.0.1,14339;User ID=sa;Password=x"), 0.5));
         }

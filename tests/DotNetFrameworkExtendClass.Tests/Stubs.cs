@@ -18,8 +18,17 @@ namespace DotNetFrameworkExtendClass.Tests
             return Directory.Exists(Path.Combine(folder, "stubs")) ? folder : FindRoot(Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar)));
         }
 
-        /// <summary>Starts python3 with the script and arguments and waits until the port takes connections.</summary>
-        public static Process Start(string script, int port, string arguments)
+        /// <summary>Starts the SQL Server stand-in on the port with the demo's schema file.</summary>
+        public static IDisposable StartSqlServer(int port)
+        {
+            return Start("sqlserver.py", port, "\"" + Path.Combine(Root, "003_Demo", "Demo.sql") + "\"");
+        }
+
+        /// <summary>
+        /// Starts python3 with the script and arguments and waits until the port takes connections;
+        /// disposing the result stops the server.
+        /// </summary>
+        public static IDisposable Start(string script, int port, string arguments)
         {
             Process server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Folder, script) + "\" " + port + " " + arguments) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
@@ -27,7 +36,7 @@ namespace DotNetFrameworkExtendClass.Tests
                 try
                 {
                     new TcpClient("127.0.0.1", port).Close();
-                    return server;
+                    return new Running(server);
                 }
                 catch (SocketException)
                 {
@@ -36,6 +45,22 @@ namespace DotNetFrameworkExtendClass.Tests
             }
             server.Kill();
             throw new TimeoutException(script + " did not listen on port " + port + ".");
+        }
+
+        private sealed class Running : IDisposable
+        {
+            private readonly Process server;
+
+            public Running(Process server)
+            {
+                this.server = server;
+            }
+
+            public void Dispose()
+            {
+                server.Kill();
+                server.Dispose();
+            }
         }
     }
 }
